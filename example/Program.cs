@@ -1,6 +1,7 @@
 // Plays the part of Unity's player and of the game's scenes: builds each scene's objects as its scene
 // file would, runs the frames, and takes the player's input from standard input, one line a frame:
-// "Escape" holds the Escape key, any other line presses a UI button ("SetEnemyTag enemyRed").
+// "Escape" holds the Escape key, a number opens that scene as a level selection button does, any other
+// line presses a UI button ("SetEnemyTag enemyRed").
 using System;
 using System.Linq;
 using System.Reflection;
@@ -13,11 +14,14 @@ public static class Program
 	{
 		PlayerLoop.buildScene = BuildScene;
 		PlayerLoop.quit = false;
+		PlayerLoop.scene.Clear ();
 		Application.LoadLevel (args.Length > 0 ? int.Parse (args[0]) : 0);
 		for (string line = ""; line != null; line = Console.ReadLine ()) {
 			Input.held.Clear ();
 			if (line == "Escape")
 				Input.held.Add (KeyCode.Escape);
+			else if (int.TryParse (line, out int index))
+				Application.LoadLevel (index);
 			else if (line != "")
 				Press (line);
 			if (PlayerLoop.quit)

@@ -34,18 +34,22 @@ public class Menu_manager : MonoBehaviour {
 	private void RequestBanner()
 	{
 		string bell = "YOUR_AD_UNIT_ID";
-		BannerView banner = new BannerView(bell, AdSize.Banner, AdPosition.Bottom);
+		bannerView = new BannerView(bell, AdSize.Banner, AdPosition.Bottom);
 		AdRequest creta = new AdRequest.Builder().Build();
-		banner.LoadAd(creta);
+		bannerView.LoadAd(creta);
+	}
+
+	void OnDestroy () {
+		bannerView.Destroy();
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		
-		// GetKey fires every frame the key is held; hiding credits again changes nothing.
-		if (Input.GetKey(KeyCode.Escape))
+		// GetKey fires every frame the key is held; only the first closes the credits, as creditsClose does.
+		if (Input.GetKey(KeyCode.Escape) && credits.activeSelf)
 
-			credits.SetActive(false);
+			creditsClose();
 
 	}
 

@@ -125,7 +125,7 @@ public class ScoreManager_wanted : MonoBehaviour
 		}
 		else if (EnemyTag.Equals ("enemies")) {
 			killCount++;
-			if(killCount==2)
+			if(killCount==(Application.loadedLevel==8 ? 4 : Application.loadedLevel==7 ? 3 : 2))
 			{
 				lvlComplete.SetActive (true);
 				_dialog = true;

@@ -32,6 +32,11 @@ namespace GoogleMobileAds.Api
 		{
 			Console.WriteLine ("Banner ad loaded: " + adUnitId);
 		}
+
+		public void Destroy ()
+		{
+			Console.WriteLine ("Banner ad destroyed: " + adUnitId);
+		}
 	}
 
 	public class InterstitialAd

@@ -49,10 +49,15 @@ namespace UnityEngine
 		// Set by Application.Quit (); the host ends the loop then.
 		public static bool quit;
 
-		// One frame: a pending LoadLevel takes effect, new scripts Start, then every script Updates.
+		// One frame: a pending LoadLevel destroys the open scene's started scripts and builds the next,
+		// new scripts Start, then every script Updates.
 		public static void Frame ()
 		{
 			if (next >= 0) {
+				foreach (GameObject o in scene)
+					foreach (MonoBehaviour script in o.components)
+						if (script.started)
+							Call (script, "OnDestroy");
 				scene.Clear ();
 				Application.loadedLevel = next;
 				next = -1;

@@ -20,6 +20,8 @@ public class GameTests
 	public void MainMenuOpensWithBanner ()
 	{
 		Assert.Equal (new[] { "Banner ad loaded: YOUR_AD_UNIT_ID", "[0] menu mainMenu scorePanel" }, Run (0));
+		Assert.Equal (new[] { "Banner ad loaded: YOUR_AD_UNIT_ID", "Banner ad destroyed: YOUR_AD_UNIT_ID", "Banner ad loaded: YOUR_AD_UNIT_ID" },
+			Run (0, "3", "Mainmenu").Where (line => line.StartsWith ("Banner")));
 	}
 
 	[Fact]
@@ -33,14 +35,14 @@ public class GameTests
 	{
 		string[] frames = Run (0, "creditss", "creditsClose", "creditss", "Escape").Skip (2).ToArray ();
 		Assert.Equal (new[] { "[0] menu credits scorePanel", "[0] menu mainMenu scorePanel",
-			"[0] menu credits scorePanel", "[0] menu scorePanel" }, frames);
+			"[0] menu credits scorePanel", "[0] menu mainMenu scorePanel" }, frames);
 	}
 
 	[Fact]
 	public void ExitPromptNoAndYes ()
 	{
-		string[] lines = Run (0, "exit", "no", "yes", "play").Skip (2).ToArray ();
-		Assert.Equal (new[] { "[0] menu exitMenu", "[0] menu mainMenu scorePanel", "Application.Quit" }, lines);
+		string[] lines = Run (0, "exit", "Escape", "no", "yes", "play").Skip (2).ToArray ();
+		Assert.Equal (new[] { "[0] menu exitMenu", "[0] menu exitMenu", "[0] menu mainMenu scorePanel", "Application.Quit" }, lines);
 	}
 
 	[Fact]
@@ -81,12 +83,15 @@ public class GameTests
 		Assert.Equal (new[] { "Level Completed", "[2] level lvlinfo \"Kill The Man In Yellow Shirt\" lvlComplete" }, lines.Skip (2));
 	}
 
-	[Fact]
-	public void EnemiesCompleteAtTheSecondKill ()
+	[Theory]
+	[InlineData (6, 2)]
+	[InlineData (7, 3)]
+	[InlineData (8, 4)]
+	public void EnemiesCompleteAtTheShownGoal (int scene, int goal)
 	{
-		string[] frames = Run (6, "SetEnemyTag enemies", "Killed", "Killed");
-		Assert.Equal ("[6] level lvlinfo \"Kill The Men In Yellow & Blue Shirt      Kills : 1/2\"", frames[2]);
-		Assert.Equal ("[6] level lvlinfo \"Kill The Men In Yellow & Blue Shirt      Kills : 2/2\" lvlComplete", frames[3]);
+		string[] frames = Run (scene, new[] { "SetEnemyTag enemies" }.Concat (Enumerable.Repeat ("Killed", goal)).ToArray ());
+		Assert.EndsWith (" : " + (goal - 1) + "/" + goal + "\"", frames[goal]);
+		Assert.EndsWith (" : " + goal + "/" + goal + "\" lvlComplete", frames[goal + 1]);
 	}
 
 	[Fact]
