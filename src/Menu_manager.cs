@@ -33,10 +33,10 @@ public class Menu_manager : MonoBehaviour {
 	
 	private void RequestBanner()
 	{
-		string bell = "YOUR_AD_UNIT_ID";
-		bannerView = new BannerView(bell, AdSize.Banner, AdPosition.Bottom);
-		AdRequest creta = new AdRequest.Builder().Build();
-		bannerView.LoadAd(creta);
+		string adUnitId = "YOUR_AD_UNIT_ID";
+		bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
+		AdRequest request = new AdRequest.Builder().Build();
+		bannerView.LoadAd(request);
 	}
 
 	void OnDestroy () {
